@@ -1,0 +1,9 @@
+namespace Chrono.Pages;
+
+public partial class AssociationOfMuslimScholarsPage : ContentPage
+{
+	public AssociationOfMuslimScholarsPage()
+	{
+		InitializeComponent();
+	}
+}

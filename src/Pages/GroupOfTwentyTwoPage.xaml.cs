@@ -1,0 +1,9 @@
+namespace Chrono.Pages;
+
+public partial class GroupOfTwentyTwoPage : ContentPage
+{
+	public GroupOfTwentyTwoPage()
+	{
+		InitializeComponent();
+	}
+}
