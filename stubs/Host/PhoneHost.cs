@@ -118,7 +118,7 @@ public class PhoneHost
 
         static readonly CommandMapper<IWebView, WebViewStandIn> Commands = new(ViewCommandMapper)
         {
-            [nameof(IWebView.GoBack)] = (handler, webView, _) => handler.Visit(null),
+            [nameof(IWebView.GoBack)] = (handler, webView, _) => handler.GoBack(),
         };
 
         readonly List<string> visited = [];
@@ -129,19 +129,19 @@ public class PhoneHost
 
         public string? Address => visited.LastOrDefault();
 
-        public void LoadUrl(string? url) => Visit(url);
+        public void LoadUrl(string? url)
+        {
+            visited.Add(url!);
+            VirtualView.CanGoBack = visited.Count > 1;
+        }
 
         public void LoadHtml(string? html, string? baseUrl) => throw new NotSupportedException();
 
         protected override object CreatePlatformView() => new();
 
-        // Opens the address, or steps back to the one before when it is null.
-        void Visit(string? url)
+        void GoBack()
         {
-            if (url is null)
-                visited.RemoveAt(visited.Count - 1);
-            else
-                visited.Add(url);
+            visited.RemoveAt(visited.Count - 1);
             VirtualView.CanGoBack = visited.Count > 1;
         }
     }
