@@ -28,17 +28,17 @@ public partial class MainPage : ContentPage
         }
     }
 
-    private void TapGestureRecognizer_Tapped(object sender, TappedEventArgs e)
+    private void AssociationOfMuslimScholarsCard_Tapped(object sender, TappedEventArgs e)
     {
         Shell.Current.GoToAsync($"AssociationOfMuslimScholarsPage");
     }
 
-    private void TapGestureRecognizer_Tapped_1(object sender, TappedEventArgs e)
+    private void GroupOfTwentyTwoCard_Tapped(object sender, TappedEventArgs e)
     {
         Shell.Current.GoToAsync($"GroupOfTwentyTwoPage");
     }
 
-    private void TapGestureRecognizer_Tapped_2(object sender, TappedEventArgs e)
+    private void PopularResistanceCard_Tapped(object sender, TappedEventArgs e)
     {
         Shell.Current.GoToAsync($"PopularResistancePage");
     }
