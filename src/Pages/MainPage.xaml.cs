@@ -30,16 +30,16 @@ public partial class MainPage : ContentPage
 
     private void AssociationOfMuslimScholarsCard_Tapped(object sender, TappedEventArgs e)
     {
-        Shell.Current.GoToAsync($"AssociationOfMuslimScholarsPage");
+        Shell.Current.GoToAsync("AssociationOfMuslimScholarsPage");
     }
 
     private void GroupOfTwentyTwoCard_Tapped(object sender, TappedEventArgs e)
     {
-        Shell.Current.GoToAsync($"GroupOfTwentyTwoPage");
+        Shell.Current.GoToAsync("GroupOfTwentyTwoPage");
     }
 
     private void PopularResistanceCard_Tapped(object sender, TappedEventArgs e)
     {
-        Shell.Current.GoToAsync($"PopularResistancePage");
+        Shell.Current.GoToAsync("PopularResistancePage");
     }
 }
