@@ -23,7 +23,6 @@ public partial class AppShell : Shell
         Routing.RegisterRoute("AssociationOfMuslimScholarsPage", typeof(Pages.AssociationOfMuslimScholarsPage));
         Routing.RegisterRoute("PopularResistancePage", typeof(Pages.PopularResistancePage));
 
-        _ = Application.Current!.RequestedTheme;
         // This replaces the AppShell binding context set above, so NavigateCommand bindings
         // resolve against the new MainPage instead.
         BindingContext = new MainPage();
