@@ -1,9 +1,3 @@
-using CommunityToolkit.Maui;
-using Microsoft.Maui;
-using Microsoft.Maui.Controls;
-using Microsoft.Maui.Controls.Xaml;
-using Microsoft.Maui.Graphics;
-
 namespace Chrono.Pages;
 
 public partial class PopularResistancePage : ContentPage
