@@ -34,7 +34,7 @@ public partial class AppShell : Shell
         var currentPage = Shell.Current.CurrentPage;
         // Only the page's direct content, its layout's children and one nested layout level are
         // searched; a WebView nested deeper is not found and back falls through to navigation.
-        WebView webView = FindWebViewInPage(currentPage);
+        WebView? webView = FindWebViewInPage(currentPage);
 
         // Returning true after stepping back inside the WebView keeps the page open until the
         // WebView has no history left.
@@ -56,7 +56,7 @@ public partial class AppShell : Shell
         return base.OnBackButtonPressed();
     }
 
-    private WebView FindWebViewInPage(Page page)
+    private WebView? FindWebViewInPage(Page page)
     {
         if (page is ContentPage contentPage && contentPage.Content is WebView webView)
             return webView;
